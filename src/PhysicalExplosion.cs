@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class PhysicalExplosion : MonoBehaviour
+{
+    public float Radius, Force;
+
+
+    private void Update()
+    {
+        // 3D physics query: it finds only 3D colliders, not Collider2D ones.
+        Collider[] Explos = Physics.OverlapSphere(transform.position, Radius);
+
+
+        for (int i = 0; i < Explos.Length; i++)
+        {
+            if (Explos[i].CompareTag("CanDestroy"))
+            {
+                if (Explos[i].GetComponent<Rigidbody>() == null)
+                {
+                    // Adds a Rigidbody so tagged objects without one can still be pushed.
+                    Explos[i].gameObject.AddComponent<Rigidbody>();
+
+                }
+
+                Explos[i].GetComponent<Rigidbody>().AddExplosionForce(Force, transform.position, Radius, 0);
+
+            }
+        }
+        // Runs every frame until it is removed 0.2 seconds later, so force is applied on each of
+        // those frames.
+        Destroy(gameObject, 0.2f);
+    }
+
+    void OnDrawGizmos()
+    {
+        Gizmos.color = Color.red;
+        Gizmos.DrawWireSphere(transform.position, Radius);
+
+    }
+
+}
