@@ -122,9 +122,9 @@ public class Zombies : MonoBehaviour
     {
         explosion_btn e = explosion_obj.GetComponent<explosion_btn>();
 
-        // While progress_Done stays true, every frame starts another explosionON. Each ends in
-        // Distroy one second later.
-        if (e.progress_Done == true)
+        // While progress_Done or the kill-all button's Kill_All_Zombies stays true, every frame
+        // starts another explosionON. Each ends in Distroy one second later.
+        if (e.progress_Done == true || Button_zombiekillled.GetComponent<Button>().Kill_All_Zombies == true)
         {
             StartCoroutine(explosionON());
         }
