@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: the host's side of it (scenes, the frame loop, held keys) and the
-// frame loop that sends the scripts their messages and runs their coroutines.
+// Stand-in for the Unity engine: the host's side of it (scenes, frames, held keys) and the frame
+// loop that sends the scripts their messages and runs their coroutines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -113,45 +113,39 @@ namespace UnityEngine
 
         static void StartNew()
         {
-            foreach (MonoBehaviour behaviour in Live())
-            {
-                if (behaviour.awoken) continue;
-                behaviour.awoken = true;
-                Call(behaviour, "Awake");
-            }
-            foreach (MonoBehaviour behaviour in Live()) Ready(behaviour);
+            foreach (MonoBehaviour behaviour in Live<MonoBehaviour>()) Wake(behaviour);
+            foreach (MonoBehaviour behaviour in Live<MonoBehaviour>()) Ready(behaviour);
         }
 
+        static void Wake(MonoBehaviour behaviour)
+        {
+            if (behaviour.awoken || !IsLive(behaviour)) return;
+            behaviour.awoken = true;
+            Call(behaviour, "Awake");
+        }
+
+        /// <summary>Awake, then Start, once each, before a behaviour's first other message.</summary>
         static void Ready(MonoBehaviour behaviour)
         {
-            if (!behaviour.awoken)
-            {
-                behaviour.awoken = true;
-                Call(behaviour, "Awake");
-            }
-            if (!behaviour.started && IsLive(behaviour))
-            {
-                behaviour.started = true;
-                Call(behaviour, "Start");
-            }
+            Wake(behaviour);
+            if (behaviour.started || !IsLive(behaviour)) return;
+            behaviour.started = true;
+            Call(behaviour, "Start");
         }
 
+        /// <summary>Sends a message to the live behaviours, each checked again as its turn comes.</summary>
         static void Send(string message)
         {
-            foreach (MonoBehaviour behaviour in Live())
+            foreach (MonoBehaviour behaviour in Live<MonoBehaviour>())
             {
                 Ready(behaviour);
                 if (IsLive(behaviour)) Call(behaviour, message);
             }
         }
 
-        /// <summary>The behaviours that get messages now, checked again as each one's turn comes.</summary>
-        static IEnumerable<MonoBehaviour> Live()
-        {
-            foreach (GameObject go in objects.ToArray())
-                foreach (Component component in go.components.ToArray())
-                    if (component is MonoBehaviour behaviour && IsLive(behaviour)) yield return behaviour;
-        }
+        /// <summary>The components of active scene objects that are not destroyed (nor disabled).</summary>
+        internal static T[] Live<T>() where T : Component =>
+            objects.ToArray().SelectMany(go => go.components.OfType<T>()).Where(IsLive).ToArray();
 
         internal static bool IsLive(Component component) =>
             !component.destroyed && !component.gameObject.destroyed && component.gameObject.activeInHierarchy

@@ -38,8 +38,8 @@ namespace UnityEngine
         /// </summary>
         internal static void Step()
         {
-            BoxCollider2D[] boxes = Live<BoxCollider2D>().ToArray();
-            foreach (Rigidbody2D body in Live<Rigidbody2D>())
+            BoxCollider2D[] boxes = Engine.Live<BoxCollider2D>();
+            foreach (Rigidbody2D body in Engine.Live<Rigidbody2D>())
             {
                 body.velocity += body.force * (Engine.FrameSeconds / body.mass);
                 body.force = new Vector2(0, 0);
@@ -86,9 +86,6 @@ namespace UnityEngine
             Engine.SendTo(a.gameObject, message, new Collision2D { gameObject = b.gameObject });
             Engine.SendTo(b.gameObject, message, new Collision2D { gameObject = a.gameObject });
         }
-
-        internal static IEnumerable<T> Live<T>() where T : Component =>
-            Engine.objects.ToArray().SelectMany(go => go.components.OfType<T>()).Where(Engine.IsLive).ToArray();
     }
 
     /// <summary>A 3D collider: a point at its object's position.</summary>
@@ -114,11 +111,11 @@ namespace UnityEngine
     public static class Physics
     {
         public static Collider[] OverlapSphere(Vector3 position, float radius) =>
-            Physics2D.Live<Collider>().Where(c => (c.transform.position - position).magnitude <= radius).ToArray();
+            Engine.Live<Collider>().Where(c => (c.transform.position - position).magnitude <= radius).ToArray();
 
         internal static void Step()
         {
-            foreach (Rigidbody body in Physics2D.Live<Rigidbody>())
+            foreach (Rigidbody body in Engine.Live<Rigidbody>())
                 body.transform.position += body.velocity * Engine.FrameSeconds;
         }
     }
