@@ -111,13 +111,16 @@ public static class Program
             Console.WriteLine(name + ": active " + go.activeInHierarchy + ", position " + at.position + ", scale " + at.localScale + ", angles " + at.eulerAngles);
             foreach (Component component in go.GetComponents<Component>().Where(c => !(c is Transform)))
             {
-                var members = component.GetType().GetMembers(BindingFlags.Instance | BindingFlags.Public)
-                    .Where(m => m is FieldInfo || m is PropertyInfo property && property.GetIndexParameters().Length == 0)
-                    .Where(m => !EngineBases.Contains(m.DeclaringType));
-                foreach (MemberInfo member in members)
+                foreach (MemberInfo member in component.GetType().GetMembers(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    object value = member is FieldInfo field ? field.GetValue(component) : ((PropertyInfo)member).GetValue(component);
-                    string text = Describe(value, member is FieldInfo f ? f.FieldType : ((PropertyInfo)member).PropertyType);
+                    if (EngineBases.Contains(member.DeclaringType)) continue;
+                    (Type type, object value) = member switch
+                    {
+                        FieldInfo field => (field.FieldType, field.GetValue(component)),
+                        PropertyInfo property when property.GetIndexParameters().Length == 0 => (property.PropertyType, property.GetValue(component)),
+                        _ => (typeof(void), null)
+                    };
+                    string text = Describe(value, type);
                     if (text != null) Console.WriteLine(name + "." + component.GetType().Name + "." + member.Name + " = " + text);
                 }
             }
