@@ -49,8 +49,7 @@ public class FightTests : GameTest
     {
         Load("Scene02");
         Zombies right = SpawnRight();
-        Get<enemyspawnleft>("EnrmyspawnL").Zombie3();
-        Zombies left = Engine.Objects.Last(go => go.tag == "zombie").GetComponent<Zombies>();
+        Zombies left = SpawnLeft();
         Assert.Equal("walkleft", right.m_Animator.currentState);
         Assert.Equal("idle", left.m_Animator.currentState);
         Engine.Run(1);
@@ -191,8 +190,7 @@ public class FightTests : GameTest
     {
         Load("Scene02");
         Zombies first = SpawnRight();
-        Get<enemyspawnleft>("EnrmyspawnL").Zombie3();
-        Zombies second = Engine.Objects.Last(go => go.tag == "zombie").GetComponent<Zombies>();
+        Zombies second = SpawnLeft();
         Engine.Run(0.5f);
         Tap(Buttons.KillAllZombies_btn);
         Assert.Equal("explosion_mp3", Playing("script_manager"));

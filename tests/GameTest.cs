@@ -54,4 +54,10 @@ public abstract class GameTest
         Get<enemyspawnright>("EnrmyspawnR").Zombie3();
         return Get<Zombies>("zombie3(Clone)");
     }
+
+    protected static Zombies SpawnLeft()
+    {
+        Get<enemyspawnleft>("EnrmyspawnL").Zombie3();
+        return Get<Zombies>("zombie3(Clone)");
+    }
 }

@@ -22,17 +22,14 @@ namespace UnityEngine
             var map = new Dictionary<Object, Object>();
             GameObject copy = original.Copy(null, map);
             copy.name = original.name + "(Clone)";
-            foreach (Object part in map.Values)
+            foreach (Component part in map.Values.OfType<Component>().Where(part => !(part is Transform)))
             {
-                if (part is Component component && !(part is Transform))
+                for (var type = part.GetType(); type != typeof(Component); type = type.BaseType)
                 {
-                    for (var type = part.GetType(); type != typeof(Component); type = type.BaseType)
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        {
-                            if (field.GetValue(component) is Object target && map.TryGetValue(target, out Object own))
-                                field.SetValue(component, own);
-                        }
+                        if (field.GetValue(part) is Object target && map.TryGetValue(target, out Object own))
+                            field.SetValue(part, own);
                     }
                 }
             }
