@@ -171,8 +171,7 @@ public static class Scenes
         Add<light_control>("light").Light = Add<Light>("lamp");
 
         Throw thrower = Add<Throw>("thrower");
-        thrower.rb = thrower.gameObject.AddComponent<Rigidbody2D>();
-        thrower.shuriken = Make("shuriken");
+        thrower.shuriken = Add<Rigidbody2D>("shuriken").gameObject;
         Engine.Prefab(thrower.shuriken);
 
         GameObject zombie = Add<SpriteRenderer>("zombie").gameObject;

@@ -42,8 +42,11 @@ public class Button : MonoBehaviour
 
         if (!Advertisement.isInitialized)
         {
-            Advertisement.Initialize("YOUR_ANDROID_GAME_ID"); // Project Android KEY
+#if UNITY_IOS
             Advertisement.Initialize("YOUR_IOS_GAME_ID"); // Project IOS KEY
+#else
+            Advertisement.Initialize("YOUR_ANDROID_GAME_ID"); // Project Android KEY
+#endif
         }
         Audio_Source = GetComponent<AudioSource>();
         Kill_All_Zombies = false;
@@ -140,13 +143,12 @@ public class Button : MonoBehaviour
     //***in game ZOMBIE COUNTER**
     public void ZombieCounter()
     {
-        // The player is looked up by the name "player" on every kill, so this throws if no object
-        // has that name.
-        Player = GameObject.Find("player");
+        // Start found the player while it was active. Find misses it once game over has hidden it,
+        // so it is looked up by the name "player" only when Start found none.
+        if (Player == null) Player = GameObject.Find("player");
         Movement _Movement = Player.GetComponent<Movement>();
-        // The label is written before the increment, so it shows the count from before this kill.
-        zombie_counter_text.text = ": " + zombie_counter_INT;
         zombie_counter_INT++;
+        zombie_counter_text.text = ": " + zombie_counter_INT;
         // Milestones are exact matches. The 10th and 20th calls each show the heart for 5 seconds
         // and reset the player, and no later count triggers it.
         if (zombie_counter_INT == 10)

@@ -5,7 +5,7 @@ public class PhysicalExplosion : MonoBehaviour
     public float Radius, Force;
 
 
-    private void Update()
+    private void Start()
     {
         // 3D physics query: it finds only 3D colliders, not Collider2D ones.
         Collider[] Explos = Physics.OverlapSphere(transform.position, Radius);
@@ -26,8 +26,7 @@ public class PhysicalExplosion : MonoBehaviour
 
             }
         }
-        // Runs every frame until it is removed 0.2 seconds later, so force is applied on each of
-        // those frames.
+        // Runs once, so the force is applied once; the object is removed 0.2 seconds later.
         Destroy(gameObject, 0.2f);
     }
 

@@ -30,7 +30,8 @@ public class Throw : MonoBehaviour
         thrown.transform.position = transform.position;
 
 
-        // rb is the inspector-assigned body. It gets one world unit per second to the right.
+        // rb is the thrown shuriken's body. It gets one world unit per second to the right.
+        rb = thrown.GetComponent<Rigidbody2D>();
         rb.velocity = Vector2.right;
 
 

@@ -239,8 +239,7 @@ public class Zombies : MonoBehaviour
 
         if (collision.transform.tag.Equals("player"))
         {
-            // Evaluates to 100. Update overwrites it from the transform on the next frame.
-            X_pos_Zombies = X_pos_Zombies - X_pos_Zombies + 100;
+            X_pos_Zombies = transform.position.x;
 
 
             Debug.Log("zombie collid WITH PLAER");
@@ -287,16 +286,8 @@ public class Zombies : MonoBehaviour
                 // Strictly below zero: health 10 dies on the 11th hit.
                 if (Zombiehealth < 0)
                 {
-                    coin.GAMEBALANCE_INT = coin.GAMEBALANCE_INT + Zombie_Coin_Rate;
-
-                    coin.GAMEBALANCE_text.text = " " + coin.GAMEBALANCE_INT;
-
-
+                    // Distroy pays the coin rate and counts the kill.
                     Distroy();
-
-                    Button_zombiekillled1.ZombieCounter();
-
-
                 }
 
             }
@@ -324,8 +315,6 @@ public class Zombies : MonoBehaviour
         // Contact ending also triggers the kill if health is already negative.
         if (Zombiehealth < 0)
         {
-            Button_zombiekillled1.ZombieCounter();
-
             Distroy();
         }
     }
@@ -357,7 +346,6 @@ public class Zombies : MonoBehaviour
         Debug.Log("WAIT IS OVER");
 
         Distroy();
-        Button_zombiekillled1.ZombieCounter();
     }
 
 

@@ -20,8 +20,8 @@ public class enemyspawnleft : MonoBehaviour {
     public void SpawnLeftPoinT()
     {
         // Both arguments are int, so the int overload runs and excludes the upper bound. _rand is
-        // 0 to 6.
-        int _rand = Random.Range(0, 7);
+        // 0 to 7.
+        int _rand = Random.Range(0, 8);
         if (_rand == 0)
         {
             GameObject _zombie = Instantiate(zombie0, transform.position, Quaternion.identity);

@@ -62,7 +62,6 @@ public class player_animation_script : MonoBehaviour
         right = 0;
 
         m_Animator.Play("leftfight");
-        m_Animator.Play("walkleft");
 
     }
 
@@ -73,7 +72,6 @@ public class player_animation_script : MonoBehaviour
         right = 1;
 
         m_Animator.Play("rightfight");
-        m_Animator.Play("idle");
     }
 
     /// <summary>

@@ -55,7 +55,7 @@ public class timer : MonoBehaviour
         // 2:5.
         float t = Time.time - StartTime;
         string mm = ((int)t / 60).ToString();
-        string ss = (t % 60).ToString("f0");
+        string ss = ((int)t % 60).ToString();
 
         TimerTEXT.text = mm + ":" + ss;
 

@@ -34,13 +34,16 @@ public class FightTests : GameTest
         Tap(Buttons.OnEnterFIGHT);
         Assert.Equal(1, Buttons.onfight_btn);
         Assert.Equal("zz:1", Text("fight_text"));
-        Assert.Equal("walkleft", Get<Animator>("player").currentState);
+        Assert.Equal("leftfight", Get<Animator>("player").currentState);
         Engine.Run(0.1f);
         Assert.Equal(0, Buttons.onfight_btn);
         Assert.Equal("zz:0", Text("fight_text"));
+        Assert.Equal("walkleft", Get<Animator>("player").currentState);
         Tap(Buttons.OnEnterRight);
         Tap(Buttons.OnExitRight);
         Tap(Buttons.OnEnterFIGHT);
+        Assert.Equal("rightfight", Get<Animator>("player").currentState);
+        Engine.Run(0.1f);
         Assert.Equal("idle", Get<Animator>("player").currentState);
     }
 
@@ -77,10 +80,9 @@ public class FightTests : GameTest
             Engine.Run(0.1f);
         }
         Assert.DoesNotContain(zombie.gameObject, Engine.Objects);
-        // The contact handler and Distroy each add the coin rate and count the kill.
-        Assert.Equal(2 * 400, Store.GAMEBALANCE_INT);
-        Assert.Equal(" 800", Text("round_coins_text"));
-        Assert.Equal(2, Buttons.zombie_counter_INT);
+        Assert.Equal(400, Store.GAMEBALANCE_INT);
+        Assert.Equal(" 400", Text("round_coins_text"));
+        Assert.Equal(1, Buttons.zombie_counter_INT);
     }
 
     [Fact]
@@ -108,6 +110,13 @@ public class FightTests : GameTest
         Engine.Run(0.1f);
         Assert.Equal(16, zombie.Zombiehealth);
         Assert.True(Player.Player_Health < 900);
+        zombie.transform.position = new Vector3(-16, -0.25f, 0);
+        zombie.SpawnLEFT();
+        Engine.Run(3);
+        Assert.True(zombie.Direction_Right);
+        Tap(Buttons.OnEnterFIGHT);
+        Engine.Run(0.1f);
+        Assert.Equal(11, zombie.Zombiehealth);
     }
 
     [Fact]
@@ -150,10 +159,16 @@ public class FightTests : GameTest
             if (Player.Player_Health == 900 && Active("h1")) healedAt.Add(kill);
         }
         Assert.Equal(new[] { 10, 20 }, healedAt);
-        Assert.Equal(": 29", Text("kill_counter_text"));
+        Assert.Equal(": 30", Text("kill_counter_text"));
         Assert.True(Active("bonus_heart"));
         Engine.Run(5);
         Assert.False(Active("bonus_heart"));
+        Player.Player_Health = -1;
+        Engine.Frame();
+        Buttons.zombie_counter_INT = 9;
+        Buttons.ZombieCounter();
+        Assert.True(Active("player"));
+        Assert.Equal(900, Player.Player_Health);
     }
 
     [Fact]
@@ -182,7 +197,7 @@ public class FightTests : GameTest
         Assert.True(zombie.ExpAnimator.activeSelf);
         Engine.Run(1);
         Assert.DoesNotContain(zombie.gameObject, Engine.Objects);
-        Assert.Equal(2, Buttons.zombie_counter_INT);
+        Assert.Equal(1, Buttons.zombie_counter_INT);
     }
 
     [Fact]
@@ -198,7 +213,7 @@ public class FightTests : GameTest
         Assert.True(first.ExpAnimator.activeSelf && second.ExpAnimator.activeSelf);
         Engine.Run(1);
         Assert.DoesNotContain(Engine.Objects, go => go.tag == "zombie");
-        Assert.Equal(4, Buttons.zombie_counter_INT);
+        Assert.Equal(2, Buttons.zombie_counter_INT);
         Engine.Run(1);
         Assert.False(Buttons.Kill_All_Zombies);
     }

@@ -65,13 +65,13 @@ public class LooseScriptTests : GameTest
     }
 
     [Fact]
-    public void CThrowsOneShurikenAndSetsTheBodyMoving()
+    public void CThrowsOneShurikenThatFliesRight()
     {
         Hold(KeyCode.C, 1);
         Assert.Single(Engine.Objects, go => go.name == "shuriken(Clone)");
-        Assert.Equal(new Vector3(0, 0, 0), At("shuriken(Clone)"));
-        Assert.Equal(new Vector2(1, 0), Get<Rigidbody2D>("thrower").velocity);
-        Assert.Equal(0.98f, At("thrower").x, 3);
+        Assert.Equal(new Vector2(1, 0), Get<Rigidbody2D>("shuriken(Clone)").velocity);
+        Assert.Equal(0.98f, At("shuriken(Clone)").x, 3);
+        Assert.Equal(0, At("thrower").x);
     }
 
     [Fact]

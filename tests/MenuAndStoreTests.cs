@@ -179,6 +179,13 @@ public class MenuAndStoreTests : GameTest
         Assert.Equal(before + 1, Engine.Objects.Count(go => go.tag == "zombie"));
         Assert.Equal(-16, left.transform.position.x);
         Assert.Equal("idle", left.GetComponent<Animator>().currentState);
+        for (int spawn = 0; spawn < 200; spawn++)
+        {
+            clock.Test1();
+            Get<enemyspawnright>("EnrmyspawnR").SpawnRIGHTtPoinT();
+        }
+        Assert.Contains(Engine.Objects, go => go.name == "zombie7(Clone)" && go.transform.position.x == -16);
+        Assert.Contains(Engine.Objects, go => go.name == "zombie7(Clone)" && go.transform.position.x == -2);
     }
 
     [Fact]
