@@ -222,14 +222,12 @@ public class Zombies : MonoBehaviour
     {
         Button Button_scriptmanager = Script_Manager.GetComponent<Button>();
 
-        Button Button_zombiekillled1 = Button_zombiekillled.GetComponent<Button>();
         
 
         storescript Script_ManagerScripforleft = Script_Manager.GetComponent<storescript>();
         storescript Script_ManagerScripforright = Button_zombiekillled.GetComponent<storescript>();
 
         
-        storescript coin = Button_zombiekillled.GetComponent<storescript>();
 
 
         _Player_Pos = GameObject.Find("player");
@@ -308,8 +306,6 @@ public class Zombies : MonoBehaviour
 
     void OnCollisionExit2D(Collision2D collision)
     {
-        Button Button_zombiekillled1 = Button_zombiekillled.GetComponent<Button>();
-
         Zombiehealth = Zombiehealth;
 
         // Contact ending also triggers the kill if health is already negative.
@@ -337,8 +333,6 @@ public class Zombies : MonoBehaviour
     /// </summary>
     public IEnumerator explosionON()
     {
-        Button Button_zombiekillled1 = Button_zombiekillled.GetComponent<Button>();
-
         ExpAnimator.gameObject.SetActive(true);
 
         yield return new WaitForSeconds(1f);
