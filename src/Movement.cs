@@ -58,8 +58,6 @@ public class Movement : MonoBehaviour
 
         storescript ScriptManager = Sript_Manager.GetComponent<storescript>();
 
-        Button Button_scriptmanager = Sript_Manager.GetComponent<Button>();
-
         // Hearts go at 120-point steps, and hiding is one-way until PlayerReset. Example: 421
         // contact steps from 900 leave 479 and hide heart1.
         if (Player_Health < 480)

@@ -96,13 +96,9 @@ public class Product_Script : MonoBehaviour
         
         
         
-        // If no object is named "script_manager", Find returns null and the GetComponent call
-        // throws, which aborts the rest of Start.
         Script_Manager = GameObject.Find ("script_manager");
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
         
         Sword_selector_btn_IMG = GameObject.Find ("sword_img");
-        Sord_selector_btn destroyscript1 = Sword_selector_btn_IMG.GetComponent<Sord_selector_btn>();
 
 
         // These must be hidden before LoadProduct runs. Moving this block after it would hide
@@ -171,8 +167,6 @@ public class Product_Script : MonoBehaviour
     {
         
         storescript destroyscript = Script_Manager.GetComponent<storescript>();
-        
-        Sord_selector_btn destroyscript1 = Sword_selector_btn_IMG.GetComponent<Sord_selector_btn>();
 
 
 

@@ -48,7 +48,6 @@ public class Sord_selector_btn : MonoBehaviour
         Sword_List.gameObject.SetActive(false);
 
         script_manager = GameObject.Find("script_manager");
-        Product_Script WeaponPower = script_manager.GetComponent<Product_Script>();
 
         // Handlers need an Image on this object. Without one, m_Image is null and every handler
         // throws.

@@ -13,8 +13,6 @@ public class TEST : MonoBehaviour
     {
         _Player_Pos = GameObject.Find("player"); //FIND PLAYER OBJECT IN SCENE
 
-        player_animation_script Player_animation_script = _Player_Pos.GetComponent<player_animation_script>(); // FIND SCRIPT PLAYER IS ON
-        
        
 
     }

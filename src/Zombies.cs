@@ -60,10 +60,8 @@ public class Zombies : MonoBehaviour
     {
 
         // Objects are looked up by exact name. Find returns null when the object is missing or
-        // inactive, and the GetComponent calls then throw.
+        // inactive, and the GetComponent call on the player then throws.
         sword_power = GameObject.Find("sword1");
-
-        player1_sowrds_Manager s = sword_power.GetComponent<player1_sowrds_Manager>();
 
         explosion_obj = GameObject.Find("ExPLOSION_Button_BLG");
 
@@ -80,28 +78,19 @@ public class Zombies : MonoBehaviour
      
 
         Button_zombiekillled = GameObject.Find("script_manager");
-        Button z = Button_zombiekillled.GetComponent<Button>();
-    
-        storescript y = Button_zombiekillled.GetComponent<storescript>();
 
 
         Script_Manager = GameObject.Find("script_manager");
-        Button scriptmanagerz = Script_Manager.GetComponent<Button>();
-
-        RectTransform rectTransform = gameObject.GetComponent<RectTransform>();
 
         _zombie_Counter = GameObject.Find("script_manager");
-        Button score = Script_Manager.GetComponent<Button>();
 
         _Player_Pos = GameObject.Find("player");
         player_animation_script playerposition = _Player_Pos.GetComponent<player_animation_script>();
 
         Store_Page_ON_OFF = GameObject.Find("script_manager");
-        storescript storeonoff = Store_Page_ON_OFF.GetComponent<storescript>();
 
 
         Game_OVER_ON_OFF = GameObject.Find("player");
-        Movement _GAMEOVERScreen = Game_OVER_ON_OFF.GetComponent<Movement>();
 
         // Overrides the inspector value. AddForce is applied every frame, so the push keeps
         // building while the player stays on one side.
@@ -141,12 +130,6 @@ public class Zombies : MonoBehaviour
         // find storescript
         Store_Page_ON_OFF = GameObject.Find("script_manager");
         storescript storeonoff = Store_Page_ON_OFF.GetComponent<storescript>();
-
-
-        storescript Gain_Coin = Button_zombiekillled.GetComponent<storescript>();
-
-
-        Button Button_ent = Button_zombiekillled.GetComponent<Button>();
 
         player_animation_script playerposition = _Player_Pos.GetComponent<player_animation_script>();
 
@@ -221,11 +204,6 @@ public class Zombies : MonoBehaviour
     private void OnCollisionStay2D(Collision2D collision)
     {
         Button Button_scriptmanager = Script_Manager.GetComponent<Button>();
-
-        
-
-        storescript Script_ManagerScripforleft = Script_Manager.GetComponent<storescript>();
-        storescript Script_ManagerScripforright = Button_zombiekillled.GetComponent<storescript>();
 
         
 

@@ -30,8 +30,6 @@ public class player_animation_script : MonoBehaviour
 
         m_Animator = GetComponent<Animator>();
 
-        RectTransform rectTransform = GetComponent<RectTransform>();
-
 
         m_Animator.Play("idle");
 

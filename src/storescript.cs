@@ -77,7 +77,6 @@ public class storescript : MonoBehaviour
 
 
         Button_Script = GameObject.Find("script_manager");
-        Button Button = Button_Script.GetComponent<Button>(); //CALL BUTTON VAR/METHODS/FUNTION
 
         storepage.SetActive(true);
 
@@ -92,7 +91,6 @@ public class storescript : MonoBehaviour
 
 
         Player_obj = GameObject.Find("player");
-        Movement Movement = Player_obj.GetComponent<Movement>();
 
         Audio_Source = gameObject.GetComponent<AudioSource>();
 
