@@ -253,12 +253,6 @@ public class Zombies : MonoBehaviour
 
                 }
 
-                if (Button_scriptmanager.onfight_btn == 0)
-                {
-                    Zombiehealth = Zombiehealth;
-
-                }
-
                 // Strictly below zero: health 10 dies on the 11th hit.
                 if (Zombiehealth < 0)
                 {
@@ -284,8 +278,6 @@ public class Zombies : MonoBehaviour
 
     void OnCollisionExit2D(Collision2D collision)
     {
-        Zombiehealth = Zombiehealth;
-
         // Contact ending also triggers the kill if health is already negative.
         if (Zombiehealth < 0)
         {
