@@ -30,7 +30,7 @@ public class EnemySpawner : MonoBehaviour
     {
         // Integer overload: returns 0 to 9998, so odd and even are about equally likely. Odd
         // spawns from the left point.
-        float randomZombieNum = UnityEngine.Random.Range(0, 9999);
+        int randomZombieNum = UnityEngine.Random.Range(0, 9999);
 
         if (randomZombieNum % 2 == 1)
         {

@@ -16,9 +16,8 @@ public class enemyspawnright : MonoBehaviour {
     public GameObject zombie7;
     public void SpawnRIGHTtPoinT()
     {
-        // Both arguments are int, so the int overload returns 0 to 7. The float holds whole
-        // numbers, so the == checks below match exactly.
-        float _rand = Random.Range(0, 8);
+        // Both arguments are int, so the int overload returns 0 to 7.
+        int _rand = Random.Range(0, 8);
         if (_rand == 0)
         {
             GameObject _zombie = Instantiate(zombie0, transform.position, Quaternion.identity);
