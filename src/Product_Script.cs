@@ -166,7 +166,7 @@ public class Product_Script : MonoBehaviour
     public void W2()
     {
         
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -175,13 +175,13 @@ public class Product_Script : MonoBehaviour
     if (sold2.activeInHierarchy==false){
 
 
-        int amountTominesBalanceToDeduct1 = 225000;
+        int price = 225000;
 
         // The balance may equal the price. With 225000 coins the purchase succeeds and leaves 0.
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         // The label is rebuilt from the integer after the deduction, with a leading space. For
         // example, 300000 - 225000 shows " 75000".
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
@@ -198,7 +198,7 @@ public class Product_Script : MonoBehaviour
 
         // Saved runs on the storescript attached to script_manager. That need not be the same
         // component as Available_Balance, whose balance was just reduced.
-        destroyscript.Saved();
+        store_script.Saved();
 
 
 
@@ -230,7 +230,7 @@ public class Product_Script : MonoBehaviour
     public void W3()
     {
         
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -239,12 +239,12 @@ public class Product_Script : MonoBehaviour
 if (sold3.activeInHierarchy==false){
 
 
-        int amountTominesBalanceToDeduct1 = 275000;
+        int price = 275000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W3_Product_Bought");
@@ -254,7 +254,7 @@ if (sold3.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a3.gameObject.SetActive(true);
-           destroyscript.Saved();
+           store_script.Saved();
 
 
 
@@ -286,7 +286,7 @@ if (sold3.activeInHierarchy==false){
     public void W4()
     {
     
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -294,12 +294,12 @@ if (sold3.activeInHierarchy==false){
 
 if (sold4.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 325000;
+        int price = 325000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W4_Product_Bought");
@@ -311,7 +311,7 @@ if (sold4.activeInHierarchy==false){
        a4.gameObject.SetActive(true);
 
 
-        destroyscript.Saved();
+        store_script.Saved();
 
 
 
@@ -337,7 +337,7 @@ if (sold4.activeInHierarchy==false){
     public void W5()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -345,12 +345,12 @@ if (sold4.activeInHierarchy==false){
 
 if (sold5.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 400000;
+        int price = 400000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W5_Product_Bought");
@@ -361,7 +361,7 @@ if (sold5.activeInHierarchy==false){
 
        a5.gameObject.SetActive(true);
 
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -382,7 +382,7 @@ if (sold5.activeInHierarchy==false){
     public void W6()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -390,12 +390,12 @@ if (sold5.activeInHierarchy==false){
 
 if (sold6.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 350000;
+        int price = 350000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W6_Product_Bought");
@@ -407,7 +407,7 @@ if (sold6.activeInHierarchy==false){
        a6.gameObject.SetActive(true);
 
 
-        destroyscript.Saved();
+        store_script.Saved();
 
 
 
@@ -430,7 +430,7 @@ if (sold6.activeInHierarchy==false){
     public void W7()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -438,12 +438,12 @@ if (sold6.activeInHierarchy==false){
 
 if (sold7.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 400000;
+        int price = 400000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W7_Product_Bought");
@@ -455,7 +455,7 @@ if (sold7.activeInHierarchy==false){
        a7.gameObject.SetActive(true);
 
 
-          destroyscript.Saved();
+          store_script.Saved();
 
 
 
@@ -477,7 +477,7 @@ if (sold7.activeInHierarchy==false){
     public void W8()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -485,12 +485,12 @@ if (sold7.activeInHierarchy==false){
 
 if (sold8.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 450000;
+        int price = 450000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W8_Product_Bought");
@@ -501,7 +501,7 @@ if (sold8.activeInHierarchy==false){
 
        a8.gameObject.SetActive(true);
 
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -522,7 +522,7 @@ if (sold8.activeInHierarchy==false){
     public void W9()
     {
       
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -530,12 +530,12 @@ if (sold8.activeInHierarchy==false){
 
 if (sold9.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 500000;
+        int price = 500000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W9_Product_Bought");
@@ -545,7 +545,7 @@ if (sold9.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a9.gameObject.SetActive(true);
-        destroyscript.Saved();
+        store_script.Saved();
 
 
 
@@ -568,7 +568,7 @@ if (sold9.activeInHierarchy==false){
     public void W10()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -576,12 +576,12 @@ if (sold9.activeInHierarchy==false){
 
 if (sold10.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 550000;
+        int price = 550000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W10_Product_Bought");
@@ -591,7 +591,7 @@ if (sold10.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a10.gameObject.SetActive(true);
-      destroyscript.Saved();
+      store_script.Saved();
 
 
 
@@ -617,7 +617,7 @@ if (sold10.activeInHierarchy==false){
     public void W11()
     {
       
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -625,12 +625,12 @@ if (sold10.activeInHierarchy==false){
 
  if (sold11.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 600000;
+        int price = 600000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W11_Product_Bought");
@@ -640,7 +640,7 @@ if (sold10.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a11.gameObject.SetActive(true);
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -661,7 +661,7 @@ if (sold10.activeInHierarchy==false){
     public void W12()
     {
      
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -669,12 +669,12 @@ if (sold10.activeInHierarchy==false){
 
 if (sold12.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 650000;
+        int price = 650000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W12_Product_Bought");
@@ -685,7 +685,7 @@ if (sold12.activeInHierarchy==false){
 
        a12.gameObject.SetActive(true);
 
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -706,7 +706,7 @@ if (sold12.activeInHierarchy==false){
     public void W13()
     {
        
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -714,12 +714,12 @@ if (sold12.activeInHierarchy==false){
 
 if (sold13.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 700000;
+        int price = 700000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W13_Product_Bought");
@@ -729,7 +729,7 @@ if (sold13.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
         a13.gameObject.SetActive(true);
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -750,7 +750,7 @@ if (sold13.activeInHierarchy==false){
     public void W14()
     {
       
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
@@ -758,12 +758,12 @@ if (sold13.activeInHierarchy==false){
 
                 if (sold14.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 750000;
+        int price = 750000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W14_Product_Bought");
@@ -773,7 +773,7 @@ if (sold13.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a14.gameObject.SetActive(true);
-        destroyscript.Saved(); 
+        store_script.Saved(); 
              SavedProduct();
       
        
@@ -792,19 +792,19 @@ if (sold13.activeInHierarchy==false){
     public void W15()
     {
       
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
 
  if (sold15.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 800000;
+        int price = 800000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W15_Product_Bought");
@@ -814,7 +814,7 @@ if (sold13.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a15.gameObject.SetActive(true);
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
@@ -835,19 +835,19 @@ if (sold13.activeInHierarchy==false){
     public void W16()
     {
       
-        storescript destroyscript = Script_Manager.GetComponent<storescript>();
+        storescript store_script = Script_Manager.GetComponent<storescript>();
 
 
 
 
  if (sold16.activeInHierarchy==false){
 
-        int amountTominesBalanceToDeduct1 = 850000;
+        int price = 850000;
 
-        if(Available_Balance.AvailableBalace_INT >= amountTominesBalanceToDeduct1)
+        if(Available_Balance.AvailableBalace_INT >= price)
         {   
             
-        Available_Balance.AvailableBalace_INT -= amountTominesBalanceToDeduct1;
+        Available_Balance.AvailableBalace_INT -= price;
         Available_Balance.AvailableBalace_txt.text = " " + Available_Balance.AvailableBalace_INT;
 
         Debug.Log("W16_Product_Bought");
@@ -857,7 +857,7 @@ if (sold13.activeInHierarchy==false){
         no_swords_available_text.gameObject.SetActive(false);
 
        a16.gameObject.SetActive(true);
-        destroyscript.Saved();
+        store_script.Saved();
 
 
         SavedProduct();
