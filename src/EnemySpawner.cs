@@ -14,16 +14,16 @@ public class EnemySpawner : MonoBehaviour
 
     public void SpawnRightPoint()
     {
-        GameObject Min = Instantiate(zombie0, transform.position, Quaternion.identity);
+        GameObject zombie = Instantiate(zombie0, transform.position, Quaternion.identity);
         // Parented to the spawner's parent, so the zombie sits beside the spawner rather than
         // under it.
-        Min.transform.parent = transform.parent;
+        zombie.transform.parent = transform.parent;
     }
 
     public void SpawnLeftPoin()
     {
-        GameObject Mout = Instantiate(zombie1, transform.position, Quaternion.identity);
-        Mout.transform.parent = transform.parent;
+        GameObject zombie = Instantiate(zombie1, transform.position, Quaternion.identity);
+        zombie.transform.parent = transform.parent;
     }
 
     public void ZombieRandomization()

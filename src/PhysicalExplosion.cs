@@ -8,21 +8,21 @@ public class PhysicalExplosion : MonoBehaviour
     private void Start()
     {
         // 3D physics query: it finds only 3D colliders, not Collider2D ones.
-        Collider[] Explos = Physics.OverlapSphere(transform.position, Radius);
+        Collider[] colliders = Physics.OverlapSphere(transform.position, Radius);
 
 
-        for (int i = 0; i < Explos.Length; i++)
+        for (int i = 0; i < colliders.Length; i++)
         {
-            if (Explos[i].CompareTag("CanDestroy"))
+            if (colliders[i].CompareTag("CanDestroy"))
             {
-                if (Explos[i].GetComponent<Rigidbody>() == null)
+                if (colliders[i].GetComponent<Rigidbody>() == null)
                 {
                     // Adds a Rigidbody so tagged objects without one can still be pushed.
-                    Explos[i].gameObject.AddComponent<Rigidbody>();
+                    colliders[i].gameObject.AddComponent<Rigidbody>();
 
                 }
 
-                Explos[i].GetComponent<Rigidbody>().AddExplosionForce(Force, transform.position, Radius, 0);
+                colliders[i].GetComponent<Rigidbody>().AddExplosionForce(Force, transform.position, Radius, 0);
 
             }
         }

@@ -185,19 +185,19 @@ public class Zombies : MonoBehaviour
     /// </summary>
     public void Distroy()
     {
-        storescript Sscript_intergerize = Button_zombiekillled.GetComponent<storescript>();
+        storescript store_script = Button_zombiekillled.GetComponent<storescript>();
 
-        Button Button_zombiekillled1 = Button_zombiekillled.GetComponent<Button>();
+        Button button = Button_zombiekillled.GetComponent<Button>();
 
         Destroy(gameObject);
 
-        Button_zombiekillled1.ZombieCounter();
+        button.ZombieCounter();
 
 
         
-        Sscript_intergerize.GAMEBALANCE_INT = Sscript_intergerize.GAMEBALANCE_INT + Zombie_Coin_Rate;
+        store_script.GAMEBALANCE_INT = store_script.GAMEBALANCE_INT + Zombie_Coin_Rate;
 
-        Sscript_intergerize.GAMEBALANCE_text.text = " " + Sscript_intergerize.GAMEBALANCE_INT;
+        store_script.GAMEBALANCE_text.text = " " + store_script.GAMEBALANCE_INT;
     }
 
 

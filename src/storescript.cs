@@ -126,10 +126,10 @@ public class storescript : MonoBehaviour
 
         //--- FIND FROM OTHER SCRIPT -----
 
-        Movement a = Player_obj.GetComponent<Movement>();
+        Movement movement = Player_obj.GetComponent<Movement>();
 
 
-        timer b = TIMER.GetComponent<timer>();  //GET SCRIPT FROM TIME FILE
+        timer game_timer = TIMER.GetComponent<timer>();  //GET SCRIPT FROM TIME FILE
 
 
         // The round's coins are cleared before play so the next AvailableBalaceCheck adds only
@@ -153,9 +153,9 @@ public class storescript : MonoBehaviour
 
         Player_obj.SetActive(true);
         // Health is set before PlayerReset, which runs with this value already in place.
-        a.Player_Health = 900;
-        a.PlayerReset();
-        b.Start();
+        movement.Player_Health = 900;
+        movement.PlayerReset();
+        game_timer.Start();
         Game_Over_OBJ.SetActive(false);
 
 
