@@ -32,13 +32,13 @@ public class LooseScriptTests : GameTest
     [Fact]
     public void KeysSwitchExplosionsAndWalls()
     {
-        Hold(KeyCode.Q, 0.02f);
+        Hold(KeyCode.Q, Engine.FrameSeconds);
         Assert.True(Active("explosion1"));
         Assert.False(Active("explosion2"));
-        Hold(KeyCode.W, 0.02f);
+        Hold(KeyCode.W, Engine.FrameSeconds);
         Assert.True(Active("wall2"));
         Assert.False(Active("wall1"));
-        Hold(KeyCode.E, 0.02f);
+        Hold(KeyCode.E, Engine.FrameSeconds);
         Assert.True(Active("explosion2"));
     }
 
